@@ -1,5 +1,5 @@
 using System;
-using System.Data.EntityClient;
+using System.Data.Entity.Core.EntityClient;
 using System.Linq;
 using System.Web;
 using System.Web.UI;

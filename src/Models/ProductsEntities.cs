@@ -1,7 +1,7 @@
 namespace MyShop.Models
 {
-    using System.Data.EntityClient;
-    using System.Data.Objects;
+    using System.Data.Entity.Core.EntityClient;
+    using System.Data.Entity.Core.Objects;
 
     public class ProductsEntities : ObjectContext
     {

@@ -1,0 +1,1 @@
+CREATE TABLE Products (ProductID INTEGER PRIMARY KEY, Name TEXT NOT NULL, Price TEXT NOT NULL, Description TEXT);

@@ -1,0 +1,1 @@
+<%@ Application Inherits="MyShop.MvcApplication" Language="C#" %>
