@@ -27,7 +27,7 @@ list=$(curl -s $url/Products)
 check "product list" "$list" "$name</a> 12.50" 'href="/Products/Create"'
 details=$(grep -o "/Products/Details/[0-9]*\">$name<" <<< "$list" | cut -d'"' -f1)
 check "product details" "$(curl -s $url$details)" "<h2>$name</h2>" "12.50" "Blue china" 'href="/Products"'
-check "Error view for a missing product" "$(curl -s -i $url/Products/Details/0)" "500 Internal" "<h2>Error</h2>"
-check "empty Name is refused" "$(curl -s -i -d "Name=&Price=none-$$" $url/Products/Create; echo; curl -s $url/Products | grep -c "none-$$")" "500 Internal" "^0$"
+check "Error view for a failing request" "$(curl -s -i $url/Products/Details/x)" "500 Internal" "<h2>Error</h2>"
+check "empty Name is refused" "$(curl -s -d "Name=&Price=none-$$" $url/Products/Create; echo; curl -s $url/Products | grep -c "none-$$")" 'name="Name"' "field-validation-error" "^0$"
 echo "$passed passed, $failed failed"
 [ $failed -eq 0 ]

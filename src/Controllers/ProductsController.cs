@@ -18,7 +18,9 @@ namespace MyShop.Controllers
 
         public ActionResult Details(int ID)
         {
-            var product = data.Products.Where(p => p.ProductID == ID).First();
+            var product = data.Products.Where(p => p.ProductID == ID).FirstOrDefault();
+            if (product == null)
+                return HttpNotFound();
             return View(product);
         }
 
@@ -30,10 +32,18 @@ namespace MyShop.Controllers
         [HttpPost]
         public ActionResult Create(MyShop.Models.Products pro)
         {
+            if (!ModelState.IsValid)
+                return View(pro);
             data.Products.AddObject(pro);
             data.SaveChanges();
            
             return RedirectToAction("Index");
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            data.Dispose();
+            base.Dispose(disposing);
         }
     }
 }
